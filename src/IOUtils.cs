@@ -72,7 +72,9 @@ public static class IOUtils
     {
         // For a MemoryStream, ToArray returns its whole content whatever its position; other
         // streams are copied only from their current position onward.
-        using var ms = ConvertToMemoryStream(stream);
+        var ms = ConvertToMemoryStream(stream);
+        // Only a copy made here is disposed; the caller's own MemoryStream stays open.
+        using var copy = ms == stream ? null : ms;
         return ms.ToArray();
     }
 
@@ -83,7 +85,8 @@ public static class IOUtils
     /// <returns></returns>
     public static async Task<byte[]> GetBufferAsync(Stream stream)
     {
-        using var ms = await ConvertToMemoryStreamAsync(stream);
+        var ms = await ConvertToMemoryStreamAsync(stream);
+        using var copy = ms == stream ? null : ms;
         return ms.ToArray();
     }
 

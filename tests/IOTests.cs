@@ -13,6 +13,12 @@ public class IOTests
         var bytes = Enumerable.Range(0, 100_000).Select(i => (byte)i).ToArray();
         Assert.Equal(bytes, new BufferedStream(bytes.GetStream()).GetBuffer());
         Assert.Equal(bytes, await new BufferedStream(bytes.GetStream()).GetBufferAsync());
+
+        Stream memory = bytes.GetStream();
+        Assert.Equal(bytes, memory.GetBuffer());
+        Assert.True(memory.CanRead);
+        Assert.Equal(bytes, await memory.GetBufferAsync());
+        Assert.True(memory.CanRead);
     }
 
     [Fact]

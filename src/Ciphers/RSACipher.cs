@@ -24,7 +24,7 @@ namespace Melnoren.Ciphers
             }
             try
             {
-                var oProvider = System.Security.Cryptography.RSA.Create();
+                using var oProvider = System.Security.Cryptography.RSA.Create();
                 oProvider.ImportSubjectPublicKeyInfo(Convert.FromBase64String(secret), out _);
                 return oProvider.Encrypt(buffer, CipherConstants.RSA_PADDING);
             }
@@ -54,7 +54,7 @@ namespace Melnoren.Ciphers
             }
             try
             {
-                var oProvider = System.Security.Cryptography.RSA.Create();
+                using var oProvider = System.Security.Cryptography.RSA.Create();
                 oProvider.ImportPkcs8PrivateKey(Convert.FromBase64String(key), out _);
                 return oProvider.Decrypt(buffer, CipherConstants.RSA_PADDING);
             }
